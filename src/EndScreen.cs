@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class EndScreen : MonoBehaviour
+{
+    public static bool gameHasEnded;
+}
