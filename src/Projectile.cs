@@ -14,7 +14,7 @@ public class Projectile : Switcher
         player = GameObject.Find("Player").GetComponent<Player>();
         // Aimed once at spawn, so the projectile flies straight at where the player stood then
         // rather than following them.
-        direction = (Vector2)player.transform.position - (Vector2)transform.position;
+        direction = player.transform.position - transform.position;
         // Normalized so speed alone sets the distance covered per second.
         direction.Normalize();
     }
